@@ -49,8 +49,9 @@ namespace GameClient
 
         private void skinTabControl1_ControlRemoved(object sender, ControlEventArgs e)
         {
-            // One remaining page counts as the last tab, so the window closes.
-            if (this.skinTabControl1.TabPages.Count == 1)
+            // The removed page has already left the tab control's controls, so none left means the
+            // last tab was closed and the window closes.
+            if (this.skinTabControl1.Controls.Count == 0)
             {
                 base.Close();
             }

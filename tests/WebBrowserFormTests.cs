@@ -63,5 +63,22 @@ namespace GameClient.Tests
                 Assert.Equal(Color.FromArgb(255, 221, 84), tabs.TabPages[1].ForeColor);
             }
         }
+
+        [Fact]
+        public void ClosingTabsDisposesThemAndTheLastClosesTheWindow()
+        {
+            using (WebBrowserForm form = new WebBrowserForm())
+            {
+                bool closed = false;
+                form.FormClosed += delegate { closed = true; };
+                TabControl tabs = OpenTabs(form, 2);
+                TabPage first = tabs.TabPages[0];
+                tabs.TabPages.Remove(first);
+                Assert.True(first.IsDisposed);
+                Assert.False(closed);
+                tabs.TabPages.RemoveAt(0);
+                Assert.True(closed);
+            }
+        }
     }
 }
