@@ -12,7 +12,7 @@ namespace GameClient
         private IContainer components;
         private SkinTabControl skinTabControl1;
         private ToolTip toolTip1;
-        private string text = string.Empty;
+        private string toolTipText = string.Empty;
 
         public WebBrowserForm()
         {
@@ -66,10 +66,10 @@ namespace GameClient
             int index = e.X / this.skinTabControl1.ItemSize.Width;
             // Comparing with the cached text keeps SetToolTip from running on every mouse move
             // over the same tab.
-            if ((index < this.skinTabControl1.TabPages.Count) && (this.text != this.skinTabControl1.TabPages[index].ToolTipText))
+            if ((index < this.skinTabControl1.TabPages.Count) && (this.toolTipText != this.skinTabControl1.TabPages[index].ToolTipText))
             {
                 this.toolTip1.SetToolTip(this.skinTabControl1, this.skinTabControl1.TabPages[index].ToolTipText);
-                this.text = this.skinTabControl1.TabPages[index].ToolTipText;
+                this.toolTipText = this.skinTabControl1.TabPages[index].ToolTipText;
             }
         }
 
