@@ -78,12 +78,12 @@ namespace GameClient
             if (this.skinTabControl1.SelectedTab != null)
             {
                 this.Text = this.skinTabControl1.SelectedTab.Text;
-                this.skinTabControl1.SelectedTab.ForeColor = Color.FromArgb(4, 149, 0xc5);
+                this.skinTabControl1.SelectedTab.ForeColor = Color.FromArgb(4, 149, 197);
                 foreach (TabPage page in this.skinTabControl1.TabPages)
                 {
                     if (page != this.skinTabControl1.SelectedTab)
                     {
-                        page.ForeColor = Color.FromArgb(0xff, 0xdd, 0x54);
+                        page.ForeColor = Color.FromArgb(255, 221, 84);
                     }
                 }
             }
