@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Timers;
 using System.Security.Cryptography;
 using System.Web.Script.Serialization;
-using GameClient;
 
 namespace GameClient
 {
